@@ -98,7 +98,7 @@ public class VhpToolsForm : Form
             Process.Start("VHPPrintService.exe");
             
             Directory.SetCurrentDirectory(@"C:\OpenEdge\bin");
-            Process p = Process.Start("prowin32.exe", @"-pf c:\e1-vhp\config\vhpAS.pf -ini c:\e1-vhp\config\vhpAS.ini -p e1-vhpstart.p -Wa -wpp");
+            Process.Start("prowin32.exe", @"-pf c:\e1-vhp\config\vhpAS.pf -ini c:\e1-vhp\config\vhpAS.ini -p e1-vhpstart.p -Wa -wpp");
             MessageBox.Show("VHP restarted successfully.");
         }
         catch (Exception ex)
